@@ -1,0 +1,44 @@
+using Jalvalio.Base;
+using Jalvalio.Utils;
+namespace Jalvalio.Packet
+{
+	/// <summary>
+	/// Reports an action on one banner, found by its index, to the Event endpoint.
+	/// </summary>
+	public class BannerResultPacket : BaseArrayPacket {
+		public const string PACKET_ELEMENTNAME = "bannerresult";
+		public const string PACKET_ELEMENTNAME_SUB = "banner";
+		public const string PACKET_URLNAME = "Event";
+		
+		/// <summary>
+		/// Category for a banner click. setCategory sends it as a decimal string.
+		/// </summary>
+		public const int CATEGORY_BANNERCLICK	= 1;
+		
+		public override string getElementSubName() {
+			return PACKET_ELEMENTNAME_SUB;
+		}
+		
+		public override string getUrlName() {
+			return PACKET_URLNAME;
+		}
+		
+		public override string getElementName() {
+			return PACKET_ELEMENTNAME;
+		}
+		
+		public void setBannerIdx(int idx) {
+			inPacket.Add("banneridx", Util.parseString(idx));
+		}
+			
+		public void setCategory(int category) {
+			inPacket.Add("category", Util.parseString(category));
+		}
+		
+		public override string ToString() {
+			return string.Format("[BannerResultPacket]ERROR:{0}, TIME:{1}", getError(), getTime());
+		}
+	}
+
+
+}

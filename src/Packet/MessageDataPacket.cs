@@ -1,0 +1,65 @@
+using Jalvalio.Base;
+using Jalvalio.Utils;
+namespace Jalvalio.Packet
+{
+	/// <summary>
+	/// Sends one message to the user named by toauthseq, with an optional item and a validity in
+	/// days.
+	/// </summary>
+	public class MessageDataPacket : BaseArrayPacket {
+		public const string PACKET_ELEMENTNAME = "messagedata";
+		public const string PACKET_URLNAME = "Event";
+		
+		public override string getElementSubName() {
+			return null;
+		}
+
+		public override string getUrlName() {
+			return PACKET_URLNAME;
+		}
+		
+		public override string getElementName() {
+			return PACKET_ELEMENTNAME;
+		}
+		
+		public void setToAuthSeq(string authseq) {
+			inPacket.Add("toauthseq", authseq);
+		}
+
+		public void setMessage(string message) {
+			inPacket.Add("message", message);
+		}
+
+		public void setAttr(string msgattr) {
+			inPacket.Add("attr", msgattr);
+		}
+
+		public void setValidDay(int day) {
+			inPacket.Add("validday", Util.parseString(day));
+		}
+
+		/// <summary>
+		/// The parameters come in the order type, id, attr, count, but the count is sent under
+		/// "itemcnt", not "itemcount" as in ItemsDataPacket.
+		/// </summary>
+		public void setItem(int type, int id, int attr, long count) {
+			inPacket.Add("itemtype", Util.parseString(type));
+			inPacket.Add("itemid", Util.parseString(id));
+			inPacket.Add("itemcnt", Util.parseString(count));
+			inPacket.Add("itemattr", Util.parseString(attr));
+		}
+
+		/// <summary>
+		/// item must not be null. Its fields are copied into the packet at call time.
+		/// </summary>
+		public void setItem(BaseItem item) {
+			setItem(item.getType(), item.getId(), item.getAttr(), item.getCount());
+		}
+
+		public override string ToString() {
+			return string.Format("[MessageDataPacket]ERROR:{0}, TIME:{1}", getError(), getTime());
+		}
+	}
+
+
+}
