@@ -55,6 +55,11 @@ namespace Jalvalio
 		
 		public void Close()
 		{
+			if(mRunnable != null)
+			{
+				mRunnable.Close();
+				mRunnable = null;
+			}
 		}
 		
 		public void addRequest(BasePacket packet)

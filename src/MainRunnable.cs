@@ -58,7 +58,18 @@ namespace Jalvalio
                 request.setPkCount(this.pkcount);
                 this.mState = MainRunnable.State.Call;
                 UnityEngine.WWW www = this.mServerManager.SendMessage(request);
-                yield return www;
+                DateTime limit = DateTime.Now.AddMilliseconds(JalvalioConfig.getConnectTimeout());
+                while (!www.isDone)
+                {
+                    if (DateTime.Now > limit)
+                    {
+                        www.Dispose();
+                        request.OnResult(30004);
+                        this.mState = MainRunnable.State.Idle;
+                        yield break;
+                    }
+                    yield return null;
+                }
                 if (string.IsNullOrEmpty(www.error))
                 {
                     XmlDocument xmlDoc = new XmlDocument();

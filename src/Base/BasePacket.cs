@@ -127,8 +127,19 @@ namespace Jalvalio.Base
 		{
 			XmlDocument xmlDocument = new XmlDocument();
 			xmlDocument.XmlResolver = null;
-			xmlDocument.LoadXml(xml);
+			try
+			{
+				xmlDocument.LoadXml(xml);
+			}
+			catch (XmlException)
+			{
+				return false;
+			}
 			XmlNode xmlNode = xmlDocument.SelectSingleNode(this.getElementName());
+			if (xmlNode == null)
+			{
+				return false;
+			}
 			foreach (XmlAttribute xmlAttribute in xmlNode.Attributes)
 			{
 				this.outPacket.Add(xmlAttribute.Name, SecretManager.decryptURL(xmlAttribute.Value));

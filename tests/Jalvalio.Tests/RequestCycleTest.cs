@@ -1,0 +1,93 @@
+using System.Threading;
+using System.Xml;
+using Jalvalio.Base;
+using Jalvalio.Packet;
+using UnityEngine;
+using Xunit;
+
+namespace Jalvalio.Tests
+{
+	public class RequestCycleTest
+	{
+		[Fact]
+		public void LoginReachesServerAndReadsReply()
+		{
+			LoginPacket login = new LoginPacket();
+			login.setLoginid("player1");
+			login.setGameid("game01");
+			XmlElement request = Server.Send("<login authid=\"auth-9\" firstlogin=\"1\" authseq=\"77\"/>", login);
+			Assert.Equal("player1", request.GetAttribute("loginid"));
+			Assert.Equal("game01", request.GetAttribute("gameid"));
+			Assert.Equal(BaseError.ERROR_SUCCESS, login.getError());
+			Assert.Equal("auth-9", login.getAuthID());
+			Assert.Equal(1, login.getFirstLogin());
+			Assert.Equal("77", login.getAuthSeq());
+		}
+
+		[Fact]
+		public void NoServerListeningGivesHttpError()
+		{
+			int port = JalvalioConfig.getServerPort();
+			JalvalioConfig.setServerPort(Server.FreePort());
+			try
+			{
+				LogoutPacket logout = new LogoutPacket();
+				Server.Send("<logout/>", logout);
+				Assert.Equal(BaseError.ERROR_CLIENT_HTTP, logout.getError());
+			}
+			finally
+			{
+				JalvalioConfig.setServerPort(port);
+			}
+		}
+
+		[Fact]
+		public void EmptyReturnGivesNoResponse()
+		{
+			LogoutPacket logout = new LogoutPacket();
+			Server.Send("", logout);
+			Assert.Equal(BaseError.ERROR_CLIENT_NORESPONSE, logout.getError());
+		}
+
+		[Theory]
+		[InlineData("not xml")]
+		[InlineData("<gameinfo GM_VER=\"3\"/>")]
+		public void ReplyNotThePacketsXmlGivesXmlErrorAndNextPacketGoes(string badReply)
+		{
+			LogoutPacket logout = new LogoutPacket();
+			GameInfoPacket gameInfo = new GameInfoPacket();
+			Server.Send(decoded => decoded.StartsWith("<logout") ? badReply : "<gameinfo GM_VER=\"3\"/>", logout, gameInfo);
+			Assert.Equal(BaseError.ERROR_CLIENT_XML, logout.getError());
+			Assert.Equal(3, gameInfo.getGameVer());
+		}
+
+		[Fact]
+		public void ServerSlowerThanTimeoutGivesTimeout()
+		{
+			JalvalioConfig.setConnectTimeout(1);
+			try
+			{
+				LogoutPacket logout = new LogoutPacket();
+				Server.Send(decoded =>
+				{
+					Thread.Sleep(3000);
+					return "<logout/>";
+				}, logout);
+				Assert.Equal(BaseError.ERROR_CLIENT_TIMEOUT, logout.getError());
+			}
+			finally
+			{
+				JalvalioConfig.setConnectTimeout(20);
+			}
+		}
+
+		[Fact]
+		public void CloseStopsTheRunnable()
+		{
+			JalvalioManager manager = new GameObject("Jalvalio").AddComponent<JalvalioManager>();
+			Assert.True(manager.isRun());
+			manager.Close();
+			Assert.False(manager.isRun());
+		}
+	}
+}
