@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Xml;
@@ -37,6 +38,14 @@ namespace Jalvalio.Tests
 			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
 			probe.Stop();
 			return port;
+		}
+
+		/// <summary>
+		/// The attribute of each sub-element entry of a request, in order.
+		/// </summary>
+		public static string[] Values(XmlElement request, string attribute)
+		{
+			return request.ChildNodes.Cast<XmlElement>().Select(entry => entry.GetAttribute(attribute)).ToArray();
 		}
 
 		public static XmlElement Send(string reply, params BasePacket[] packets)
