@@ -33,7 +33,7 @@ namespace Jalvalio.Data
 		public Rank(Hashtable data) 
 		{
 			rank = Util.parseInt(data["RANK"]);
-			point = Util.parseInt(data["RANK_POINT"]);
+			point = Util.parseLong(data["RANK_POINT"]);
 			authseq = Util.parseString(data["AUTH_SEQ"]);
 			nickname = Util.parseString(data["NICK_NAME"]);
 			imgurl = Util.parseString(data["IMG_URL"]);
