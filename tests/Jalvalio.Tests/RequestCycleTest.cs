@@ -9,19 +9,33 @@ namespace Jalvalio.Tests
 {
 	public class RequestCycleTest
 	{
-		[Fact]
-		public void LoginReachesServerAndReadsReply()
+		[Theory]
+		[InlineData(BasePacket.SECRET_NONE, null)]
+		[InlineData(BasePacket.SECRET_BASE64, null)]
+		[InlineData(BasePacket.SECRET_AES128, null)]
+		[InlineData(BasePacket.SECRET_AES128, "game-key")]
+		public void LoginReachesServerAndReadsReply(int level, string key)
 		{
-			LoginPacket login = new LoginPacket();
-			login.setLoginid("player1");
-			login.setGameid("game01");
-			XmlElement request = Server.Send("<login authid=\"auth-9\" firstlogin=\"1\" authseq=\"77\"/>", login);
-			Assert.Equal("player1", request.GetAttribute("loginid"));
-			Assert.Equal("game01", request.GetAttribute("gameid"));
-			Assert.Equal(BaseError.ERROR_SUCCESS, login.getError());
-			Assert.Equal("auth-9", login.getAuthID());
-			Assert.Equal(1, login.getFirstLogin());
-			Assert.Equal("77", login.getAuthSeq());
+			JalvalioConfig.setSecret(key == null ? null : "game01", key);
+			try
+			{
+				LoginPacket login = new LoginPacket();
+				login.setmSecret(level);
+				login.setLoginid("player1");
+				login.setGameid("game01");
+				XmlElement request = Server.Send("<login authid=\"auth-9\" firstlogin=\"1\" authseq=\"77\"/>", login);
+				Assert.Equal("player1", request.GetAttribute("loginid"));
+				Assert.Equal("game01", request.GetAttribute("gameid"));
+				Assert.Equal(BaseError.ERROR_SUCCESS, login.getError());
+				Assert.Equal("auth-9", login.getAuthID());
+				Assert.Equal(1, login.getFirstLogin());
+				Assert.Equal("77", login.getAuthSeq());
+				Assert.Equal(level, login.getmSecret());
+			}
+			finally
+			{
+				JalvalioConfig.setSecret(null, null);
+			}
 		}
 
 		[Fact]
