@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Threading;
 using System.Xml;
 using Jalvalio.Base;
@@ -23,9 +24,13 @@ namespace Jalvalio.Tests
 				login.setmSecret(level);
 				login.setLoginid("player1");
 				login.setGameid("game01");
+				login.setAuthtype(LoginPacket.TYPE_TEST);
+				login.setGamever(3);
+				login.setLoginps("pw");
+				login.setMarketID(2);
+				login.setAppID("app.one");
 				XmlElement request = Server.Send("<login authid=\"auth-9\" firstlogin=\"1\" authseq=\"77\"/>", login);
-				Assert.Equal("player1", request.GetAttribute("loginid"));
-				Assert.Equal("game01", request.GetAttribute("gameid"));
+				Assert.Equal(new[] { "player1", "game01", "1", "3", "pw", "2", "app.one" }, new[] { "loginid", "gameid", "authtype", "gamever", "loginps", "marketid", "appid" }.Select(request.GetAttribute));
 				Assert.Equal(BaseError.ERROR_SUCCESS, login.getError());
 				Assert.Equal("auth-9", login.getAuthID());
 				Assert.Equal(1, login.getFirstLogin());
