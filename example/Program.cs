@@ -4,7 +4,6 @@
 using System;
 using System.Threading;
 using Jalvalio;
-using Jalvalio.Base;
 using Jalvalio.Packet;
 using UnityEngine;
 
