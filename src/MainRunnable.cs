@@ -74,9 +74,23 @@ namespace Jalvalio
                 {
                     XmlDocument xmlDoc = new XmlDocument();
                     xmlDoc.XmlResolver = null;
-                    xmlDoc.LoadXml(www.text);
-                    XmlNodeList xmlNodeList = xmlDoc.GetElementsByTagName("ns:return");
-                    request.OnResult(xmlNodeList[0].InnerXml);
+                    XmlNodeList xmlNodeList = null;
+                    try
+                    {
+                        xmlDoc.LoadXml(www.text);
+                        xmlNodeList = xmlDoc.GetElementsByTagName("ns:return");
+                    }
+                    catch (XmlException)
+                    {
+                    }
+                    if (xmlNodeList == null || xmlNodeList.Count == 0)
+                    {
+                        request.OnResult(30003);
+                    }
+                    else
+                    {
+                        request.OnResult(xmlNodeList[0].InnerXml);
+                    }
                 }
                 else
                 {

@@ -159,7 +159,7 @@ namespace Jalvalio.Base
 			}
 			else
 			{
-				string header = xml.Substring(0, BasePacket.SECRET_HAEDER_AES.Length);
+				string header = xml.Substring(0, Math.Min(xml.Length, BasePacket.SECRET_HAEDER_AES.Length));
 				if (BasePacket.SECRET_HAEDER_AES.Equals(header))
 				{
 					xml = SecretManager.decryptAES128(xml.Substring(BasePacket.SECRET_HAEDER_AES.Length, xml.Length - BasePacket.SECRET_HAEDER_AES.Length));

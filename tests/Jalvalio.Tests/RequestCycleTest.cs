@@ -1,5 +1,8 @@
 using System.Linq;
+using System.Net;
+using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Xml;
 using Jalvalio.Base;
 using Jalvalio.Packet;
@@ -46,8 +49,9 @@ namespace Jalvalio.Tests
 		[Fact]
 		public void NoServerListeningGivesHttpError()
 		{
+			int free = Server.FreePort();
 			int port = JalvalioConfig.getServerPort();
-			JalvalioConfig.setServerPort(Server.FreePort());
+			JalvalioConfig.setServerPort(free);
 			try
 			{
 				LogoutPacket logout = new LogoutPacket();
@@ -71,13 +75,51 @@ namespace Jalvalio.Tests
 		[Theory]
 		[InlineData("not xml")]
 		[InlineData("<gameinfo GM_VER=\"3\"/>")]
+		[InlineData("no")]
 		public void ReplyNotThePacketsXmlGivesXmlErrorAndNextPacketGoes(string badReply)
 		{
 			LogoutPacket logout = new LogoutPacket();
+			logout.setmSecret(BasePacket.SECRET_NONE);
 			GameInfoPacket gameInfo = new GameInfoPacket();
 			Server.Send(decoded => decoded.StartsWith("<logout") ? badReply : "<gameinfo GM_VER=\"3\"/>", logout, gameInfo);
 			Assert.Equal(BaseError.ERROR_CLIENT_XML, logout.getError());
 			Assert.Equal(3, gameInfo.getGameVer());
+		}
+
+		[Theory]
+		[InlineData("not xml")]
+		[InlineData("<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\"/>")]
+		public void BodyWithoutReturnGivesXmlErrorAndNextPacketGoes(string body)
+		{
+			int bodyPort = Server.FreePort();
+			int port = JalvalioConfig.getServerPort();
+			HttpListener listener = new HttpListener();
+			listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/GWSServer/services/", bodyPort));
+			listener.Start();
+			Task.Run(() =>
+			{
+				while (listener.IsListening)
+				{
+					HttpListenerContext context = listener.GetContext();
+					byte[] bytes = Encoding.UTF8.GetBytes(body);
+					context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+					context.Response.Close();
+				}
+			});
+			JalvalioConfig.setServerPort(bodyPort);
+			try
+			{
+				LogoutPacket logout = new LogoutPacket();
+				LogoutPacket next = new LogoutPacket();
+				Server.Send("", logout, next);
+				Assert.Equal(BaseError.ERROR_CLIENT_XML, logout.getError());
+				Assert.Equal(BaseError.ERROR_CLIENT_XML, next.getError());
+			}
+			finally
+			{
+				JalvalioConfig.setServerPort(port);
+				listener.Stop();
+			}
 		}
 
 		[Fact]
