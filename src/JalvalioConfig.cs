@@ -8,7 +8,7 @@ namespace Jalvalio
 		private static bool debug = true;
 		private static string gameID;
 		private static string secretKey;
-		private static int secretLevel = 1;
+		private static int secretLevel = Base.BasePacket.SECRET_BASE64;
 		public static void setServerHost(string serverHost)
 		{
 			JalvalioConfig.serverHost = serverHost;

@@ -64,7 +64,7 @@ namespace Jalvalio
                     if (DateTime.Now > limit)
                     {
                         www.Dispose();
-                        request.OnResult(30004);
+                        request.OnResult(BaseError.ERROR_CLIENT_TIMEOUT);
                         this.mState = MainRunnable.State.Idle;
                         yield break;
                     }
@@ -85,7 +85,7 @@ namespace Jalvalio
                     }
                     if (xmlNodeList == null || xmlNodeList.Count == 0)
                     {
-                        request.OnResult(30003);
+                        request.OnResult(BaseError.ERROR_CLIENT_XML);
                     }
                     else
                     {
@@ -95,7 +95,7 @@ namespace Jalvalio
                 else
                 {
                     Log.e("RESPONSE ERROR:", www.error);
-                    request.OnResult(30001);
+                    request.OnResult(BaseError.ERROR_CLIENT_HTTP);
                 }
                 this.mState = MainRunnable.State.Idle;
             }

@@ -15,7 +15,7 @@ namespace Jalvalio.Base
 		public const int SECRET_NONE = 0;
 		public const int SECRET_BASE64 = 1;
 		public const int SECRET_AES128 = 2;
-		private int mSecret = 1;
+		private int mSecret = BasePacket.SECRET_BASE64;
 		private object tagObject;
 		private string tag;
 		private int mPkCount = 0;
@@ -106,7 +106,7 @@ namespace Jalvalio.Base
 			}
 			stringBuilder.Append("</").Append(this.getElementName()).Append(">");
 			Log.d("SEND XML", stringBuilder.ToString());
-			if (this.getmSecret() == 2)
+			if (this.getmSecret() == BasePacket.SECRET_AES128)
 			{
 				if (JalvalioConfig.getSecretKey() != null)
 				{
@@ -116,7 +116,7 @@ namespace Jalvalio.Base
 			}
 			else
 			{
-				if (this.getmSecret() == 1)
+				if (this.getmSecret() == BasePacket.SECRET_BASE64)
 				{
 					return BasePacket.SECRET_HAEDER_BASE64 + SecretManager.encryptBASE64(stringBuilder.ToString());
 				}
@@ -155,7 +155,7 @@ namespace Jalvalio.Base
 			}
 			if (string.IsNullOrEmpty(xml))
 			{
-				this.setError(30002);
+				this.setError(BaseError.ERROR_CLIENT_NORESPONSE);
 			}
 			else
 			{
@@ -163,29 +163,29 @@ namespace Jalvalio.Base
 				if (BasePacket.SECRET_HAEDER_AES.Equals(header))
 				{
 					xml = SecretManager.decryptAES128(xml.Substring(BasePacket.SECRET_HAEDER_AES.Length, xml.Length - BasePacket.SECRET_HAEDER_AES.Length));
-					this.setmSecret(2);
+					this.setmSecret(BasePacket.SECRET_AES128);
 				}
 				else if (BasePacket.SECRET_HAEDER_AES_PASS.Equals(header))
 				{
 					int offset = BasePacket.SECRET_HAEDER_AES.Length + JalvalioConfig.getGameID().Length;
 					xml = SecretManager.decryptAES128(xml.Substring(offset, xml.Length - offset), JalvalioConfig.getSecretKey());
-					this.setmSecret(2);
+					this.setmSecret(BasePacket.SECRET_AES128);
 				}
 				else if (BasePacket.SECRET_HAEDER_BASE64.Equals(header))
 				{
 					xml = SecretManager.decryptBASE64(xml.Substring(BasePacket.SECRET_HAEDER_AES.Length, xml.Length - BasePacket.SECRET_HAEDER_AES.Length));
-					this.setmSecret(1);
+					this.setmSecret(BasePacket.SECRET_BASE64);
 				}
 				else
 				{
 					xml = SecretManager.UnescapeXML(xml);
-					this.setmSecret(0);
+					this.setmSecret(BasePacket.SECRET_NONE);
 				}
 				Log.d("RECV PACKET", xml);
 				bool parsed = this.XmlParsing(xml);
 				if (!parsed)
 				{
-					this.setError(30003);
+					this.setError(BaseError.ERROR_CLIENT_XML);
 				}
 			}
 			this.mCallbackResult(this);
