@@ -18,15 +18,15 @@ namespace Jalvalio.Packet
 		public const int OPERATOR_OBJECT_UPDATA = 3;
 		public override string getElementSubName()
 		{
-			return "itemobject";
+			return PACKET_ELEMENTNAME_SUB;
 		}
 		public override string getUrlName()
 		{
-			return "Item";
+			return PACKET_URLNAME;
 		}
 		public override string getElementName()
 		{
-			return "itemobjectdata";
+			return PACKET_ELEMENTNAME;
 		}
 		public void addItem(int oper, int itemtype, int itemid, int itemattr, long itemcount)
 		{
@@ -55,7 +55,7 @@ namespace Jalvalio.Packet
 			}
 			Hashtable hashtable = obj.toHashMap();
 			hashtable.Add("datatype", "object");
-			hashtable.Add("operator", 1);
+			hashtable.Add("operator", OPERATOR_OBJECT_INSERT);
 			this.inArrayData.Add(hashtable);
 			return true;
 		}
@@ -63,7 +63,7 @@ namespace Jalvalio.Packet
 		{
 			Hashtable hashtable = new Hashtable();
 			hashtable.Add("datatype", "object");
-			hashtable.Add("operator", 2);
+			hashtable.Add("operator", OPERATOR_OBJECT_DELETE);
 			hashtable.Add("IDX", idx);
 			this.inArrayData.Add(hashtable);
 			return true;
@@ -84,7 +84,7 @@ namespace Jalvalio.Packet
 			}
 			Hashtable hashtable = obj.toHashMap();
 			hashtable.Add("datatype", "object");
-			hashtable.Add("operator", 3);
+			hashtable.Add("operator", OPERATOR_OBJECT_UPDATA);
 			this.inArrayData.Add(hashtable);
 			return true;
 		}
