@@ -175,18 +175,17 @@ namespace Jalvalio.Packet
 		
 		public void setLogFriendRequest(long expirytime, string friendloginid)
 		{
-			// The literal 1 equals TYPE_FRIENDREQUEST.
-			setLog(1, expirytime, friendloginid);
+			setLog(TYPE_FRIENDREQUEST, expirytime, friendloginid);
 		}
 		
 		public void setLogFriendRequest(long expirytime)
 		{
-			setLog(1, expirytime);
+			setLog(TYPE_FRIENDREQUEST, expirytime);
 		}
 		
 		public void setLogFriendRequest()
 		{
-			setLog(1);
+			setLog(TYPE_FRIENDREQUEST);
 		}
 		
 		public UserLog getResult(int pos)
