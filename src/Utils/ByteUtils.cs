@@ -23,14 +23,14 @@ namespace Jalvalio.Utils
 		}
 		public static int unsignedByte(byte b)
 		{
-			return (int)(b & 255);
+			return b & 255;
 		}
 		public static int toInt(byte[] src, int srcPos)
 		{
 			int result = 0;
 			for (int i = 0; i < 4; i++)
 			{
-				result = (result << 8) + (int)(src[i + srcPos] & 255);
+				result = (result << 8) + (src[i + srcPos] & 255);
 			}
 			return result;
 		}
@@ -43,7 +43,7 @@ namespace Jalvalio.Utils
 			long result = 0L;
 			for (int i = 0; i < 8; i++)
 			{
-				result = (result << 8) + (long)(src[i + srcPos] & 255);
+				result = (result << 8) + (src[i + srcPos] & 255);
 			}
 			return result;
 		}
@@ -100,8 +100,8 @@ namespace Jalvalio.Utils
 		public static string toHexString(byte b)
 		{
 			StringBuilder stringBuilder = new StringBuilder(3);
-			stringBuilder.Append("0123456789abcdef"[(int)b >> 4]);
-			stringBuilder.Append("0123456789abcdef"[(int)(b & 15)]);
+			stringBuilder.Append(HexAlphabet[b >> 4]);
+			stringBuilder.Append(HexAlphabet[b & 15]);
 			return stringBuilder.ToString();
 		}
 		public static string toHexString(byte[] bytes)
@@ -111,12 +111,10 @@ namespace Jalvalio.Utils
 				return null;
 			}
 			StringBuilder stringBuilder = new StringBuilder();
-			byte[] array = bytes;
-			for (int i = 0; i < array.Length; i++)
+			foreach (byte b in bytes)
 			{
-				byte b = array[i];
-				stringBuilder.Append("0123456789abcdef"[(int)b >> 4]);
-				stringBuilder.Append("0123456789abcdef"[(int)(b & 15)]);
+				stringBuilder.Append(HexAlphabet[b >> 4]);
+				stringBuilder.Append(HexAlphabet[b & 15]);
 			}
 			return stringBuilder.ToString();
 		}
@@ -129,8 +127,8 @@ namespace Jalvalio.Utils
 			StringBuilder stringBuilder = new StringBuilder();
 			for (int i = offset; i < offset + length; i++)
 			{
-				stringBuilder.Append("0123456789abcdef"[(int)bytes[i] >> 4]);
-				stringBuilder.Append("0123456789abcdef"[(int)(bytes[i] & 15)]);
+				stringBuilder.Append(HexAlphabet[bytes[i] >> 4]);
+				stringBuilder.Append(HexAlphabet[bytes[i] & 15]);
 			}
 			return stringBuilder.ToString();
 		}
