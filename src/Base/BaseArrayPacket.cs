@@ -33,10 +33,10 @@ namespace Jalvalio.Base
 			foreach (Hashtable hashtable in this.inArrayData)
 			{
 				stringBuilder.Append("<").Append(this.getElementSubName());
-				IDictionaryEnumerator enumerator2 = hashtable.GetEnumerator();
-				while (enumerator2.MoveNext())
+				IDictionaryEnumerator enumerator = hashtable.GetEnumerator();
+				while (enumerator.MoveNext())
 				{
-					stringBuilder.Append(" " + enumerator2.Key.ToString() + "=\"").Append(SecretManager.encryptURL(enumerator2.Value.ToString())).Append("\"");
+					stringBuilder.Append(" " + enumerator.Key.ToString() + "=\"").Append(SecretManager.encryptURL(enumerator.Value.ToString())).Append("\"");
 				}
 				stringBuilder.Append(">");
 				stringBuilder.Append("</").Append(this.getElementSubName()).Append(">");
@@ -83,13 +83,7 @@ namespace Jalvalio.Base
 		}
 		public override string ToString()
 		{
-			return string.Format("[{3}]ERROR:{0}, TIME:{1}, COUNT:{2}", new object[]
-			{
-				this.getError(),
-				this.getTime(),
-				this.getItemCount(),
-				base.GetType().Name
-			});
+			return string.Format("[{3}]ERROR:{0}, TIME:{1}, COUNT:{2}", this.getError(), this.getTime(), this.getItemCount(), base.GetType().Name);
 		}
 	}
 }
