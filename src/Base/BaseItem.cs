@@ -72,13 +72,7 @@ namespace Jalvalio.Base
 		}
 		public override string ToString()
 		{
-			return string.Format("[BaseItem]ID:{0}, TYPE:{1}, ATTR:{2}, COUNT:{3}", new object[]
-			{
-				this.getId(),
-				this.getType(),
-				this.getAttr(),
-				this.getCount()
-			});
+			return string.Format("[BaseItem]ID:{0}, TYPE:{1}, ATTR:{2}, COUNT:{3}", this.getId(), this.getType(), this.getAttr(), this.getCount());
 		}
 	}
 }

@@ -49,22 +49,9 @@ namespace Jalvalio.Data
 		{
 			if (this.getDataType().Equals("item"))
 			{
-				return string.Format("[ItemObjectDataResult] DATATYPE:{0}, ERROR:{1}, OPERATOR:{2}, ITEM:{3}", new object[]
-				{
-					this.getDataType(),
-					this.getError(),
-					this.getOperator(),
-					base.ToString()
-				});
+				return string.Format("[ItemObjectDataResult] DATATYPE:{0}, ERROR:{1}, OPERATOR:{2}, ITEM:{3}", this.getDataType(), this.getError(), this.getOperator(), base.ToString());
 			}
-			return string.Format("[ItemObjectDataResult] DATATYPE:{0}, ERROR:{1}, OPERATOR:{2}, OBJECT:Id({3}), Name({4})", new object[]
-			{
-				this.getDataType(),
-				this.getError(),
-				this.getOperator(),
-				this.getIdx(),
-				this.getName()
-			});
+			return string.Format("[ItemObjectDataResult] DATATYPE:{0}, ERROR:{1}, OPERATOR:{2}, OBJECT:Id({3}), Name({4})", this.getDataType(), this.getError(), this.getOperator(), this.getIdx(), this.getName());
 		}
 	}
 }
