@@ -70,8 +70,7 @@ namespace Jalvalio.Base
 				return;
 			}
 			this.outArrayData = new ArrayList();
-			XmlNodeList elementsByTagName = doc.GetElementsByTagName(this.getElementSubName());
-			foreach (XmlNode xmlNode in elementsByTagName)
+			foreach (XmlNode xmlNode in doc.GetElementsByTagName(this.getElementSubName()))
 			{
 				Hashtable hashtable = new Hashtable();
 				foreach (XmlAttribute xmlAttribute in xmlNode.Attributes)

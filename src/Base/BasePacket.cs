@@ -167,13 +167,13 @@ namespace Jalvalio.Base
 				}
 				else if (BasePacket.SECRET_HAEDER_AES_PASS.Equals(header))
 				{
-					int offset = BasePacket.SECRET_HAEDER_AES.Length + JalvalioConfig.getGameID().Length;
+					int offset = BasePacket.SECRET_HAEDER_AES_PASS.Length + JalvalioConfig.getGameID().Length;
 					xml = SecretManager.decryptAES128(xml.Substring(offset, xml.Length - offset), JalvalioConfig.getSecretKey());
 					this.setmSecret(BasePacket.SECRET_AES128);
 				}
 				else if (BasePacket.SECRET_HAEDER_BASE64.Equals(header))
 				{
-					xml = SecretManager.decryptBASE64(xml.Substring(BasePacket.SECRET_HAEDER_AES.Length, xml.Length - BasePacket.SECRET_HAEDER_AES.Length));
+					xml = SecretManager.decryptBASE64(xml.Substring(BasePacket.SECRET_HAEDER_BASE64.Length, xml.Length - BasePacket.SECRET_HAEDER_BASE64.Length));
 					this.setmSecret(BasePacket.SECRET_BASE64);
 				}
 				else
@@ -182,8 +182,7 @@ namespace Jalvalio.Base
 					this.setmSecret(BasePacket.SECRET_NONE);
 				}
 				Log.d("RECV PACKET", xml);
-				bool parsed = this.XmlParsing(xml);
-				if (!parsed)
+				if (!this.XmlParsing(xml))
 				{
 					this.setError(BaseError.ERROR_CLIENT_XML);
 				}
